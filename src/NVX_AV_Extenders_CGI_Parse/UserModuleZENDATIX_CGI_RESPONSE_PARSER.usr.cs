@@ -139,13 +139,13 @@ namespace UserModule_CGI_RESPONSE_PARSER
                 ushort CMDLOCATE = 0;
                 ushort VALSTARTLOCATE = 0;
                 
-                Crestron.Logos.SplusObjects.CrestronString arrayLength;
+                Crestron.Logos.SplusObjects.CrestronString numbertext;
                 Crestron.Logos.SplusObjects.CrestronString profilenamepos;
                 Crestron.Logos.SplusObjects.CrestronString profilenamepos1;
                 Crestron.Logos.SplusObjects.CrestronString globalbuf1;
                 Crestron.Logos.SplusObjects.CrestronString getname;
                 Crestron.Logos.SplusObjects.CrestronString findname;
-                arrayLength  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
+                numbertext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 profilenamepos  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 profilenamepos1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 globalbuf1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
@@ -161,14 +161,14 @@ namespace UserModule_CGI_RESPONSE_PARSER
                     __context__.SourceCodeLine = 224;
                     VALSTARTLOCATE = (ushort) ( (CMDLOCATE + Functions.Length( "/request=queryOnlineDevice status=" )) ) ; 
                     __context__.SourceCodeLine = 225;
-                    MakeString ( arrayLength , "{0}", Functions.Mid( CGIRESPONSE , (int)( VALSTARTLOCATE ) , (int)( 1 ) )) ; 
+                    MakeString ( numbertext , "{0}", Functions.Mid( CGIRESPONSE , (int)( VALSTARTLOCATE ) , (int)( 1 ) )) ; 
                     __context__.SourceCodeLine = 226;
                     MakeString ( profilenamepos , "{0}", Functions.Mid( CGIRESPONSE , (int)( (VALSTARTLOCATE + 2) ) , (int)( 1 ) )) ; 
                     __context__.SourceCodeLine = 228;
-                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Length( arrayLength ) != 0 )  ) ) 
+                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Length( numbertext ) != 0 )  ) ) 
                         { 
                         __context__.SourceCodeLine = 230;
-                        MakeString ( ONLINEDEVICETEXT , "{0}", Functions.ItoA( (int) ( Functions.Atoi( arrayLength ) ) ) ) ; 
+                        MakeString ( ONLINEDEVICETEXT , "{0}", Functions.ItoA( (int) ( Functions.Atoi( numbertext ) ) ) ) ; 
                         } 
                     
                     else 
@@ -284,14 +284,14 @@ namespace UserModule_CGI_RESPONSE_PARSER
                     __context__.SourceCodeLine = 298;
                     VALSTARTLOCATE = (ushort) ( (VALSTARTLOCATE + Functions.Length( " len=" )) ) ; 
                     __context__.SourceCodeLine = 299;
-                    MakeString ( arrayLength , "{0}", PARSE_PROFILENAME (  __context__ , CGIRESPONSE, "len=", ",") ) ; 
+                    MakeString ( numbertext , "{0}", PARSE_PROFILENAME (  __context__ , CGIRESPONSE, "len=", ",") ) ; 
                     __context__.SourceCodeLine = 300;
                     MakeString ( findname , "/request=getProfileName&profile={0} profile=1", globalbuf1 ) ; 
                     __context__.SourceCodeLine = 301;
-                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Atoi( arrayLength ) > 50 )  ) ) 
+                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Atoi( numbertext ) > 50 )  ) ) 
                         { 
                         __context__.SourceCodeLine = 303;
-                        arrayLength  .UpdateValue ( "50"  ) ; 
+                        numbertext  .UpdateValue ( "50"  ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 305;
@@ -314,7 +314,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                     if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "1" ) == 0)  ) ) 
                         { 
                         __context__.SourceCodeLine = 318;
-                        MakeString ( PROFILE1_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                        MakeString ( PROFILE1_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                         } 
                     
                     else 
@@ -323,7 +323,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                         if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "2" ) == 0)  ) ) 
                             { 
                             __context__.SourceCodeLine = 323;
-                            MakeString ( PROFILE2_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                            MakeString ( PROFILE2_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                             } 
                         
                         else 
@@ -332,7 +332,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                             if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "3" ) == 0)  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 327;
-                                MakeString ( PROFILE3_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                MakeString ( PROFILE3_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                 } 
                             
                             else 
@@ -341,7 +341,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                 if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "4" ) == 0)  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 331;
-                                    MakeString ( PROFILE4_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                    MakeString ( PROFILE4_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                     } 
                                 
                                 else 
@@ -350,7 +350,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                     if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "5" ) == 0)  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 335;
-                                        MakeString ( PROFILE5_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                        MakeString ( PROFILE5_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                         } 
                                     
                                     else 
@@ -359,7 +359,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                         if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "6" ) == 0)  ) ) 
                                             { 
                                             __context__.SourceCodeLine = 339;
-                                            MakeString ( PROFILE6_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                            MakeString ( PROFILE6_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                             } 
                                         
                                         else 
@@ -368,7 +368,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                             if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "7" ) == 0)  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 343;
-                                                MakeString ( PROFILE7_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                                MakeString ( PROFILE7_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                                 } 
                                             
                                             else 
@@ -377,7 +377,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                                 if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "8" ) == 0)  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 347;
-                                                    MakeString ( PROFILE8_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                                    MakeString ( PROFILE8_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                                     } 
                                                 
                                                 else 
@@ -386,7 +386,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                                     if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "9" ) == 0)  ) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 351;
-                                                        MakeString ( PROFILE9_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( arrayLength ) ) )) ; 
+                                                        MakeString ( PROFILE9_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
                                                         } 
                                                     
                                                     }
