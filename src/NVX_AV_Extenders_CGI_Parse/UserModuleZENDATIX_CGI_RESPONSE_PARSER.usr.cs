@@ -140,13 +140,13 @@ namespace UserModule_CGI_RESPONSE_PARSER
                 ushort VALSTARTLOCATE = 0;
                 
                 Crestron.Logos.SplusObjects.CrestronString numbertext;
-                Crestron.Logos.SplusObjects.CrestronString profilenamepos;
+                Crestron.Logos.SplusObjects.CrestronString totaldevicetext;
                 Crestron.Logos.SplusObjects.CrestronString profilenamepos1;
                 Crestron.Logos.SplusObjects.CrestronString globalbuf1;
                 Crestron.Logos.SplusObjects.CrestronString getname;
                 Crestron.Logos.SplusObjects.CrestronString findname;
                 numbertext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
-                profilenamepos  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
+                totaldevicetext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 profilenamepos1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 globalbuf1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 getname  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
@@ -163,7 +163,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                     __context__.SourceCodeLine = 225;
                     MakeString ( numbertext , "{0}", Functions.Mid( CGIRESPONSE , (int)( VALSTARTLOCATE ) , (int)( 1 ) )) ; 
                     __context__.SourceCodeLine = 226;
-                    MakeString ( profilenamepos , "{0}", Functions.Mid( CGIRESPONSE , (int)( (VALSTARTLOCATE + 2) ) , (int)( 1 ) )) ; 
+                    MakeString ( totaldevicetext , "{0}", Functions.Mid( CGIRESPONSE , (int)( (VALSTARTLOCATE + 2) ) , (int)( 1 ) )) ; 
                     __context__.SourceCodeLine = 228;
                     if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Length( numbertext ) != 0 )  ) ) 
                         { 
@@ -178,10 +178,10 @@ namespace UserModule_CGI_RESPONSE_PARSER
                         } 
                     
                     __context__.SourceCodeLine = 234;
-                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Length( profilenamepos ) != 0 )  ) ) 
+                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Length( totaldevicetext ) != 0 )  ) ) 
                         { 
                         __context__.SourceCodeLine = 236;
-                        MakeString ( TOTALDEVICETEXT , "{0}", profilenamepos ) ; 
+                        MakeString ( TOTALDEVICETEXT , "{0}", totaldevicetext ) ; 
                         } 
                     
                     else 
