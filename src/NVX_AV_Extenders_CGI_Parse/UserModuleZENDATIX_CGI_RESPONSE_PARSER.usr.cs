@@ -142,13 +142,13 @@ namespace UserModule_CGI_RESPONSE_PARSER
                 Crestron.Logos.SplusObjects.CrestronString numbertext;
                 Crestron.Logos.SplusObjects.CrestronString totaldevicetext;
                 Crestron.Logos.SplusObjects.CrestronString profilenamepos1;
-                Crestron.Logos.SplusObjects.CrestronString globalbuf1;
+                Crestron.Logos.SplusObjects.CrestronString profilenumber;
                 Crestron.Logos.SplusObjects.CrestronString getname;
                 Crestron.Logos.SplusObjects.CrestronString findname;
                 numbertext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 totaldevicetext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 profilenamepos1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
-                globalbuf1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
+                profilenumber  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 getname  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 findname  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 
@@ -280,13 +280,13 @@ namespace UserModule_CGI_RESPONSE_PARSER
                     __context__.SourceCodeLine = 295;
                     VALSTARTLOCATE = (ushort) ( (CMDLOCATE + Functions.Length( "/request=getProfileName&profile=" )) ) ; 
                     __context__.SourceCodeLine = 296;
-                    MakeString ( globalbuf1 , "{0}", Functions.Mid( CGIRESPONSE , (int)( VALSTARTLOCATE ) , (int)( 1 ) )) ; 
+                    MakeString ( profilenumber , "{0}", Functions.Mid( CGIRESPONSE , (int)( VALSTARTLOCATE ) , (int)( 1 ) )) ; 
                     __context__.SourceCodeLine = 298;
                     VALSTARTLOCATE = (ushort) ( (VALSTARTLOCATE + Functions.Length( " len=" )) ) ; 
                     __context__.SourceCodeLine = 299;
                     MakeString ( numbertext , "{0}", PARSE_PROFILENAME (  __context__ , CGIRESPONSE, "len=", ",") ) ; 
                     __context__.SourceCodeLine = 300;
-                    MakeString ( findname , "/request=getProfileName&profile={0} profile=1", globalbuf1 ) ; 
+                    MakeString ( findname , "/request=getProfileName&profile={0} profile=1", profilenumber ) ; 
                     __context__.SourceCodeLine = 301;
                     if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.Atoi( numbertext ) > 50 )  ) ) 
                         { 
@@ -311,7 +311,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                         }
                         
                     __context__.SourceCodeLine = 314;
-                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "1" ) == 0)  ) ) 
+                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "1" ) == 0)  ) ) 
                         { 
                         __context__.SourceCodeLine = 318;
                         MakeString ( PROFILE1_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -320,7 +320,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                     else 
                         { 
                         __context__.SourceCodeLine = 321;
-                        if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "2" ) == 0)  ) ) 
+                        if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "2" ) == 0)  ) ) 
                             { 
                             __context__.SourceCodeLine = 323;
                             MakeString ( PROFILE2_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -329,7 +329,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                         else 
                             { 
                             __context__.SourceCodeLine = 325;
-                            if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "3" ) == 0)  ) ) 
+                            if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "3" ) == 0)  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 327;
                                 MakeString ( PROFILE3_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -338,7 +338,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                             else 
                                 { 
                                 __context__.SourceCodeLine = 329;
-                                if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "4" ) == 0)  ) ) 
+                                if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "4" ) == 0)  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 331;
                                     MakeString ( PROFILE4_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -347,7 +347,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 333;
-                                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "5" ) == 0)  ) ) 
+                                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "5" ) == 0)  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 335;
                                         MakeString ( PROFILE5_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -356,7 +356,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 337;
-                                        if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "6" ) == 0)  ) ) 
+                                        if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "6" ) == 0)  ) ) 
                                             { 
                                             __context__.SourceCodeLine = 339;
                                             MakeString ( PROFILE6_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -365,7 +365,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                         else 
                                             { 
                                             __context__.SourceCodeLine = 341;
-                                            if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "7" ) == 0)  ) ) 
+                                            if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "7" ) == 0)  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 343;
                                                 MakeString ( PROFILE7_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -374,7 +374,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                             else 
                                                 { 
                                                 __context__.SourceCodeLine = 345;
-                                                if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "8" ) == 0)  ) ) 
+                                                if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "8" ) == 0)  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 347;
                                                     MakeString ( PROFILE8_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
@@ -383,7 +383,7 @@ namespace UserModule_CGI_RESPONSE_PARSER
                                                 else 
                                                     { 
                                                     __context__.SourceCodeLine = 349;
-                                                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( globalbuf1 , "9" ) == 0)  ) ) 
+                                                    if ( Functions.TestForTrue  (  Functions.BoolToInt ( Functions.CompareStrings( profilenumber , "9" ) == 0)  ) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 351;
                                                         MakeString ( PROFILE9_NAME , "{0}", Functions.Mid( CGIRESPONSE , Functions.Find( "name=" , CGIRESPONSE ) + Functions.Length( "name=" ) , (int)( Functions.Atoi( numbertext ) ) )) ; 
