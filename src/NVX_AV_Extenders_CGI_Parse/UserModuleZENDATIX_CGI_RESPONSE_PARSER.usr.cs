@@ -141,15 +141,11 @@ namespace UserModule_CGI_RESPONSE_PARSER
                 
                 Crestron.Logos.SplusObjects.CrestronString numbertext;
                 Crestron.Logos.SplusObjects.CrestronString totaldevicetext;
-                Crestron.Logos.SplusObjects.CrestronString profilenamepos1;
                 Crestron.Logos.SplusObjects.CrestronString profilenumber;
-                Crestron.Logos.SplusObjects.CrestronString getname;
                 Crestron.Logos.SplusObjects.CrestronString findname;
                 numbertext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 totaldevicetext  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
-                profilenamepos1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 profilenumber  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
-                getname  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 findname  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255 , this );
                 
                 
